@@ -23,10 +23,11 @@ namespace DevComponents.DotNetBar
 					{
 						// The copied clip lets each child start from the caller's clip rather than
 						// the previous child's narrowed one.
-						Region clip = args.Graphics.Clip.Clone();
+						Region clip = args.Graphics.Clip;
 						args.Graphics.SetClip(item.DisplayRectangle, System.Drawing.Drawing2D.CombineMode.Intersect);
 						item.Paint(args);
 						args.Graphics.Clip = clip;
+						clip.Dispose();
 					}
 				}
 			}
@@ -40,10 +41,11 @@ namespace DevComponents.DotNetBar
 			{
 				if (item.Visible && item.Displayed && (args.ClipRectangle.IsEmpty || args.ClipRectangle.IntersectsWith(item.DisplayRectangle)))
 				{
-					Region clip = args.Graphics.Clip.Clone();
+					Region clip = args.Graphics.Clip;
 					args.Graphics.SetClip(item.DisplayRectangle, System.Drawing.Drawing2D.CombineMode.Intersect);
 					item.Paint(args);
 					args.Graphics.Clip = clip;
+					clip.Dispose();
 				}
 			}
 		}
