@@ -5,9 +5,10 @@
  * concrete element and context types plus a DTTOPTS structure for extended text options.
  */
 using System;
+using System.Drawing;
 namespace DevComponents.DotNetBar
 {
-	internal class WindowThemePainter : DevComponents.DotNetBar.ThemePainterBase
+	internal class WindowThemePainter : ThemePainterBase
 	{
 		public WindowThemePainter(System.Windows.Forms.Control parent) : base(parent)
 		{
@@ -22,31 +23,31 @@ namespace DevComponents.DotNetBar
 				return "WINDOW";
 			}
 		}
-		public void DrawBackground(System.Drawing.Graphics graphics, DevComponents.DotNetBar.IPaintElement element, DevComponents.DotNetBar.IPaintContext context, System.Drawing.Rectangle bounds)
+		public void DrawBackground(Graphics graphics, IPaintElement element, IPaintContext context, Rectangle bounds)
 		{
 			// Casts to ThemedElement and ThemedContext, so any other IPaintElement or
 			// IPaintContext implementation throws InvalidCastException here; the text and region
 			// calls pass the interfaces through uncast.
-			InternalDrawBackground(graphics, (DevComponents.DotNetBar.ThemedElement)element, (DevComponents.DotNetBar.ThemedContext)context, bounds);
+			InternalDrawBackground(graphics, (ThemedElement)element, (ThemedContext)context, bounds);
 		}
-		public void DrawText(System.Drawing.Graphics graphics, string text, System.Drawing.Font font, System.Drawing.Rectangle bounds, DevComponents.DotNetBar.IPaintElement element, DevComponents.DotNetBar.IPaintContext context, DevComponents.DotNetBar.TextDrawFlags flags, bool textOption)
+		public void DrawText(Graphics graphics, string text, Font font, Rectangle bounds, IPaintElement element, IPaintContext context, TextDrawFlags flags, bool textOption)
 		{
 			InternalDrawText(graphics, text, font, bounds, element, context, flags, textOption);
 		}
-		public void DrawText(System.Drawing.Graphics graphics, string text, System.Drawing.Font font, System.Drawing.Rectangle bounds, DevComponents.DotNetBar.IPaintElement element, DevComponents.DotNetBar.IPaintContext context, DevComponents.DotNetBar.TextDrawFlags flags)
+		public void DrawText(Graphics graphics, string text, Font font, Rectangle bounds, IPaintElement element, IPaintContext context, TextDrawFlags flags)
 		{
 			InternalDrawText(graphics, text, font, bounds, element, context, flags, false);
 		}
-		public void DrawText(System.Drawing.Graphics graphics, string text, System.Drawing.Font font, System.Drawing.Rectangle bounds, DevComponents.DotNetBar.IPaintElement element, DevComponents.DotNetBar.IPaintContext context)
+		public void DrawText(Graphics graphics, string text, Font font, Rectangle bounds, IPaintElement element, IPaintContext context)
 		{
 			// Equivalent to the flags overload called with 0.
 			InternalDrawText(graphics, text, font, bounds, element, context, 0, false);
 		}
-		public void DrawTextEx(System.Drawing.Graphics graphics, string text, System.Drawing.Font font, System.Drawing.Rectangle bounds, DevComponents.DotNetBar.ThemedElement element, DevComponents.DotNetBar.ThemedContext context, DevComponents.DotNetBar.TextDrawFlags flags, DevComponents.DotNetBar.ThemePainterBase.DTTOPTS options)
+		public void DrawTextEx(Graphics graphics, string text, Font font, Rectangle bounds, ThemedElement element, ThemedContext context, TextDrawFlags flags, DTTOPTS options)
 		{
 			InternalDrawTextEx(graphics, text, font, bounds, element, context, flags, options);
 		}
-		public System.IntPtr GetBackgroundRegion(System.Drawing.Graphics graphics, DevComponents.DotNetBar.IPaintElement element, DevComponents.DotNetBar.IPaintContext context, System.Drawing.Rectangle bounds)
+		public IntPtr GetBackgroundRegion(Graphics graphics, IPaintElement element, IPaintContext context, Rectangle bounds)
 		{
 			// Returns the inherited routine's handle unchanged, not wrapped in a managed Region.
 			return InternalGetThemeBackgroundRegion(graphics, element, context, bounds);
